@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Door_Animation : MonoBehaviour {
+
+	Animator anim;
+		void OnTriggerEnter(Collider col){
+
+		if(col.CompareTag("Pick_Pessenger")){
+		}
+	}
+}

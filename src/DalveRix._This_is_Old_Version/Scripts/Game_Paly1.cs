@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+public class Game_Paly1 : MonoBehaviour {
+    
+	public GameObject Bus;
+	public  GameObject Pick;
+    public GameObject Drop;
+
+	int flag;
+	// Use this for initialization
+	void Start ()
+	{
+
+		Bus = GameObject.FindGameObjectWithTag ("Player");
+		flag = PlayerPrefs.GetInt ("Level");
+		if (flag == 0) {
+			
+			Bus.transform.position = new Vector3 (0, 0, 0);
+            Pick.transform.position = new Vector3(0,0, 0);
+        }
+
+
+	}
+
+	// Update is called once per frame
+	void Update ()
+	{
+
+	}
+}

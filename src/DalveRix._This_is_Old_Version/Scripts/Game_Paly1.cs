@@ -13,7 +13,7 @@ public class Game_Paly1 : MonoBehaviour {
 	{
 
 		Bus = GameObject.FindGameObjectWithTag ("Player");
-		flag = PlayerPrefs.GetInt ("Level");
+		flag = PlayerPrefs.GetInt ("Levels");
 		if (flag == 0) {
 			
 			Bus.transform.position = new Vector3 (0, 0, 0);

@@ -23,26 +23,27 @@ public class LOCKMANAGERSCRIPT : MonoBehaviour {
 	public GameObject lock8;
 	public GameObject lock9;
 	public GameObject lock10;
+	public string key;
 
 	// Use this for initialization
 	void Start () {
-		if (PlayerPrefs.GetInt ("unlock") ==2) {
+		if (PlayerPrefs.GetInt (key) ==1) {
 			unlocklevel2();
-		}else if(PlayerPrefs.GetInt ("unlock") ==3){
+		}else if(PlayerPrefs.GetInt (key) ==2){
 			unlocklevel3();
-		}else if(PlayerPrefs.GetInt ("unlock") ==4){
+		}else if(PlayerPrefs.GetInt (key) ==3){
 			unlocklevel4();
-		}else if(PlayerPrefs.GetInt ("unlock") ==5){
+		}else if(PlayerPrefs.GetInt (key) ==4){
 			unlocklevel5();
-		}else if(PlayerPrefs.GetInt ("unlock") ==6){
+		}else if(PlayerPrefs.GetInt (key) ==5){
 			unlocklevel6();
-		}else if(PlayerPrefs.GetInt ("unlock") ==7){
+		}else if(PlayerPrefs.GetInt (key) ==6){
 			unlocklevel7();
-		}else if(PlayerPrefs.GetInt ("unlock") ==8){
+		}else if(PlayerPrefs.GetInt (key) ==7){
 			unlocklevel8();
-		}else if(PlayerPrefs.GetInt ("unlock") ==9){
+		}else if(PlayerPrefs.GetInt (key) ==8){
 			unlocklevel9();
-		}else if(PlayerPrefs.GetInt ("unlock") ==10){
+		}else if(PlayerPrefs.GetInt (key) >=9){
 			unlocklevel10();
 		}
 	

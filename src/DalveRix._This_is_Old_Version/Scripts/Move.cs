@@ -29,6 +29,7 @@ public class Move : MonoBehaviour
 	IEnumerator Wait ()
 	{
 		yield return new WaitForSeconds (8);
+		anim.enabled = true;
 
 	}
 }

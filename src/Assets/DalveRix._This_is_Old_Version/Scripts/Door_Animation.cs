@@ -6,6 +6,8 @@ public class Door_Animation : MonoBehaviour {
 		void OnTriggerEnter(Collider col){
 
 		if(col.CompareTag("Pick_Pessenger")){
+			anim = GetComponent<Animator> ();
+			anim.enabled = true;
 		}
 	}
 }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class playhorn : MonoBehaviour
+{
+	public void playhorn1 ()
+	{
+		GetComponent<AudioSource> ().Play ();
+	}
+}

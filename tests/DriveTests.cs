@@ -7,13 +7,6 @@ using static MenuTests;
 // jobs 9 to 24 of ../shared/jobs.md, in the drive (scene 2)
 public class DriveTests
 {
-	static void Drive (int level)
-	{
-		PlayerPrefs.SetInt ("Levels", level);
-		AudioListener.volume = 1;
-		Program.Load (2);
-	}
-
 	static T Part<T> (string name) where T : class => O (name).GetComponent<T> ();
 
 	static string Timer => Part<Text> ("Timertext").text;

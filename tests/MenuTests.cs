@@ -13,6 +13,14 @@ public class MenuTests
 
 	public static bool Shown (string name) => O (name).activeSelf;
 
+	// the drive of the given level, as Main_Menu.Select_Level loads it
+	public static void Drive (int level)
+	{
+		PlayerPrefs.SetInt ("Levels", level);
+		AudioListener.volume = 1;
+		Program.Load (2);
+	}
+
 	static void Menu ()
 	{
 		Game_UI.x = 0;
@@ -104,9 +112,8 @@ public class MenuTests
 	[Fact]
 	public void NextOpensTheModesLevelsAndHomeReloadsTheMenu ()
 	{
-		PlayerPrefs.SetInt ("Levels", 11);
 		Main_Menu.y = 2;
-		Program.Load (2);
+		Drive (11);
 		Program.Run ("Game_UI Next");
 		Assert.Equal (1, Program.scene);
 		Assert.True (Shown ("Levels2") && Shown ("Levels") && !Shown ("MainPannel"));
@@ -126,15 +133,13 @@ public class MenuTests
 	[Fact]
 	public void FinishedLevelOpensTheNextOneOfItsMode ()
 	{
-		PlayerPrefs.SetInt ("Levels", 1);
 		Main_Menu.y = 1;
-		Program.Load (2);
+		Drive (1);
 		Program.Run ("LevelComplete LevelCmplte");
 		Program.Run ("Game_UI Next");
 		Assert.True (Shown ("b2") && !Shown ("lock2") && !Shown ("b3") && Shown ("lock3"));
-		PlayerPrefs.SetInt ("Levels", 11);
 		Main_Menu.y = 2;
-		Program.Load (2);
+		Drive (11);
 		Program.Run ("LevelComplete LevelCmplte");
 		Program.Run ("Game_UI Next");
 		Assert.True (Shown ("Levels2.b2") && !Shown ("Levels2.lock2") && !Shown ("Levels2.b3"));

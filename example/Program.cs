@@ -94,7 +94,7 @@ public static class Program
 		Script<StartPick2> ("StartPick2");
 		Script<PickPessenger2> ("Pick");
 		Script<Level_Complete> ("Drop");
-		Script<Game_PLay> ("End").gameObject.tag = "End";
+		Script<Game_PLay> ("Bus");
 		Script<avoidtrafic> ("Traffic_Car").car = Obj ("Traffic_Car");
 		Part (Obj ("Traffic_Car"), typeof (splineMove));
 		Script<playhorn> ("horn");
@@ -103,7 +103,7 @@ public static class Program
 		Script<TyreRotation> ("Tyre");
 		Script<Check_Points> ("Check_Points");
 		Script<HealthBar> ("sliderhealth");
-		foreach (var tag in new [] { "Traffic", "Water", "Pessener", "Start", "Pick_Pessenger" })
+		foreach (var tag in new [] { "End", "Traffic", "Water", "Pessener", "Start", "Pick_Pessenger" })
 			Obj (tag, tag);
 		Obj ("Pick").transform.position = new Vector3 (40, 0, 40);
 		Obj ("complete", "complete").transform.localScale = new Vector3 (0, 0, 0);

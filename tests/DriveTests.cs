@@ -35,9 +35,12 @@ public class DriveTests
 		Program.Run ("wait 30");
 		Assert.Equal ("50", Timer);
 		Assert.False (Shown ("FailPenal"));
+		var output = new System.IO.StringWriter ();
+		System.Console.SetOut (output);
 		Program.Run ("wait 51");
 		Assert.True (Shown ("FailPenal"));
 		Assert.Equal (0.00001f, Time.timeScale);
+		Assert.Single (System.Text.RegularExpressions.Regex.Matches (output.ToString (), "ad on level fail"));
 	}
 
 	[Fact]
@@ -123,6 +126,8 @@ public class DriveTests
 	public void EndTriggerShowsCompletePenal ()
 	{
 		Drive (1);
+		Program.Run ("touch Traffic");
+		Assert.False (Shown ("Complete_Penal"));
 		Program.Run ("touch End");
 		Assert.True (Shown ("Complete_Penal"));
 	}

@@ -24,9 +24,9 @@ public class Game_PLay : MonoBehaviour
 	{
 		if (Col.CompareTag ("End")) {
 			Debug.Log ("Colide");
-		}
 
-		Complete_Penal.SetActive (true);
+			Complete_Penal.SetActive (true);
+		}
 
 
 	}

@@ -231,6 +231,7 @@ namespace SWS
 				AdsScript.ShowAdOnLevelFail ();
 				AdsScript.ShowTopRightBanner ();
 				AdsScript.ShowBottomRightBanner ();
+				enabled = false;
 			}
 		}
 

@@ -7,14 +7,14 @@ public class Game_Paly1 : MonoBehaviour {
 	public  GameObject Pick;
     public GameObject Drop;
 
-	int flag;
+	int level;
 	// Use this for initialization
 	void Start ()
 	{
 
 		Bus = GameObject.FindGameObjectWithTag ("Player");
-		flag = PlayerPrefs.GetInt ("Levels");
-		if (flag == 0) {
+		level = PlayerPrefs.GetInt ("Levels");
+		if (level == 0) {
 			
 			Bus.transform.position = new Vector3 (0, 0, 0);
             Pick.transform.position = new Vector3(0,0, 0);

@@ -53,23 +53,23 @@ namespace SWS
 		public Text Timertext;
 		public float time;
 
-		int a;
+		int level;
 
 		// Use this for initialization
 		void Start () 
 		{
 			Time.timeScale = 1;
 
-			a = PlayerPrefs.GetInt ("Levels");
+			level = PlayerPrefs.GetInt ("Levels");
 			Debug.Log ("a = " + PlayerPrefs.GetInt ("Levels"));
-			if (a == 1) {
+			if (level == 1) {
 
 				time = 120;
 				L1.SetActive (true);
 				Bus.transform.position = RL1.transform.position;
 				Bus.transform.rotation = RL1.transform.rotation;
 				Debug.Log ("a");
-			} else if (a == 2) {
+			} else if (level == 2) {
 
 				time = 100;
 				L2.SetActive (true);
@@ -77,7 +77,7 @@ namespace SWS
 				Bus.transform.rotation = RL2.transform.rotation;
 
 			}
-			else if (a == 3) {
+			else if (level == 3) {
 
 				time = 120;
 				L3.SetActive (true);
@@ -85,14 +85,14 @@ namespace SWS
 				Bus.transform.rotation = RL3.transform.rotation;
 
 			} 
-			else if (a == 4) {
+			else if (level == 4) {
 				time = 100;
 				L4.SetActive (true);
 				Bus.transform.position = RL4.transform.position;
 				Bus.transform.rotation = RL4.transform.rotation;
 
 			}  
-			else if (a == 5) {
+			else if (level == 5) {
 
 				time = 120;
 				L5.SetActive (true);
@@ -100,7 +100,7 @@ namespace SWS
 				Bus.transform.rotation = RL5.transform.rotation;
 
 			} 
-			else if (a == 6) {
+			else if (level == 6) {
 
 				time = 100;
 				L6.SetActive (true);
@@ -108,7 +108,7 @@ namespace SWS
 				Bus.transform.rotation = RL6.transform.rotation;
 				print ("jjbjbjbb");
 			} 
-			else if (a == 7) {
+			else if (level == 7) {
 
 				time = 100;
 				L7.SetActive (true);
@@ -116,7 +116,7 @@ namespace SWS
 				Bus.transform.rotation = RL7.transform.rotation;
 
 			} 
-			else if (a == 8) {
+			else if (level == 8) {
 
 				time = 80;
 				L8.SetActive (true);
@@ -124,35 +124,35 @@ namespace SWS
 				Bus.transform.rotation = RL8.transform.rotation;
 
 			}
-			else if (a == 9) {
+			else if (level == 9) {
 
 				time = 100;
 				L9.SetActive (true);
 				Bus.transform.position = RL9.transform.position;
 				Bus.transform.rotation = RL9.transform.rotation;
 			} 
-			else if (a == 10) {
+			else if (level == 10) {
 
 				time = 120;
 				L10.SetActive (true);
 				Bus.transform.position = RL10.transform.position;
 				Bus.transform.rotation = RL10.transform.rotation;
 			} 
-			else if (a == 11) {
+			else if (level == 11) {
 
 				time = 80;
 				L11.SetActive (true);
 				Bus.transform.position = RL11.transform.position;
 				Bus.transform.rotation = RL11.transform.rotation;
 			} 
-			else if (a == 12) {
+			else if (level == 12) {
 				time = 90;
 				L12.SetActive (true);
 				Bus.transform.position = RL12.transform.position;
 				Bus.transform.rotation = RL12.transform.rotation;
 
 			}  
-			else if (a == 13) {
+			else if (level == 13) {
 
 				time = 150;
 				L13.SetActive (true);
@@ -160,7 +160,7 @@ namespace SWS
 				Bus.transform.rotation = RL13.transform.rotation;
 
 			} 
-			else if (a == 14) {
+			else if (level == 14) {
 
 				time = 100;
 				L14.SetActive (true);
@@ -168,7 +168,7 @@ namespace SWS
 				Bus.transform.rotation = RL14.transform.rotation;
 
 			} 
-			else if (a == 15) {
+			else if (level == 15) {
 
 				time = 95;
 				L15.SetActive (true);
@@ -176,7 +176,7 @@ namespace SWS
 				Bus.transform.rotation = RL15.transform.rotation;
 
 			}
-			else if (a == 16) {
+			else if (level == 16) {
 
 				time = 100;
 				L16.SetActive (true);
@@ -184,7 +184,7 @@ namespace SWS
 				Bus.transform.rotation = RL16.transform.rotation;
 				print ("jjbjbjbb");
 			} 
-			else if (a == 17) {
+			else if (level == 17) {
 
 				time = 100;
 				L17.SetActive (true);
@@ -192,7 +192,7 @@ namespace SWS
 				Bus.transform.rotation = RL17.transform.rotation;
 
 			} 
-			else if (a == 18) {
+			else if (level == 18) {
 
 				time = 110;
 				L18.SetActive (true);
@@ -200,14 +200,14 @@ namespace SWS
 				Bus.transform.rotation = RL18.transform.rotation;
 
 			} 
-			else if (a == 19) {
+			else if (level == 19) {
 
 				time = 120;
 				L19.SetActive (true);
 				Bus.transform.position = RL19.transform.position;
 				Bus.transform.rotation = RL19.transform.rotation;
 			} 
-			else if (a == 20) {
+			else if (level == 20) {
 
 				time = 150;
 				L20.SetActive (true);

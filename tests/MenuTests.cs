@@ -23,7 +23,7 @@ public class MenuTests
 
 	static void Menu ()
 	{
-		Game_UI.x = 0;
+		Game_UI.ClickNext = 0;
 		Game_UI.LoadRef = false;
 		PlayerPrefs.SetInt ("ClickNext", 0);
 		Program.Load (1);
@@ -112,13 +112,13 @@ public class MenuTests
 	[Fact]
 	public void NextOpensTheModesLevelsAndHomeReloadsTheMenu ()
 	{
-		Main_Menu.y = 2;
+		Main_Menu.Mode = 2;
 		Drive (11);
 		Program.Run ("Game_UI Next");
 		Assert.Equal (1, Program.scene);
 		Assert.True (Shown ("Levels2") && Shown ("Levels") && !Shown ("MainPannel"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("ClickNext"));
-		Main_Menu.y = 1;
+		Main_Menu.Mode = 1;
 		Program.Load (2);
 		Program.Run ("Game_UI Next");
 		Assert.True (Shown ("Levels") && !Shown ("Levels2"));
@@ -133,12 +133,12 @@ public class MenuTests
 	[Fact]
 	public void FinishedLevelOpensTheNextOneOfItsMode ()
 	{
-		Main_Menu.y = 1;
+		Main_Menu.Mode = 1;
 		Drive (1);
 		Program.Run ("LevelComplete LevelCmplte");
 		Program.Run ("Game_UI Next");
 		Assert.True (Shown ("b2") && !Shown ("lock2") && !Shown ("b3") && Shown ("lock3"));
-		Main_Menu.y = 2;
+		Main_Menu.Mode = 2;
 		Drive (11);
 		Program.Run ("LevelComplete LevelCmplte");
 		Program.Run ("Game_UI Next");

@@ -24,8 +24,7 @@ public class Game_UI : MonoBehaviour {
    
 
 
-    public static int x;
-    int i;
+    public static int ClickNext;
 
     // Use this for initialization
 
@@ -86,7 +85,7 @@ public class Game_UI : MonoBehaviour {
 
     public void Next()
     {
-        x = 1;
+        ClickNext = 1;
         PlayerPrefs.SetInt ("ClickNext", 1);
 		Application.LoadLevel(1);
         AudioListener.volume = 1f;

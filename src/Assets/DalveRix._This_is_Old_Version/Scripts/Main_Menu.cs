@@ -21,20 +21,20 @@ public class Main_Menu : MonoBehaviour
 	public GameObject Bus2;
 	public GameObject Mode_Selection;
 	public GameObject Quit_penel;
-	public static int y;
+	public static int Mode;
 	int i;
 
 	// Use this for initialization
 	void Start ()
 	{
 		AdsScript.RemoveCenterBanner ();
-        if (Game_UI.x == 1 )
+        if (Game_UI.ClickNext == 1 )
         {
-            if (y ==1 )
+            if (Mode ==1 )
             {
                 Levels.SetActive(true);
             }
-			if (y== 2)
+			if (Mode== 2)
 			{
 				Levels2.SetActive (true);
 			}
@@ -163,13 +163,13 @@ public void City_Back()
 
 	public void Mode1 ()
 	{
-		y = 1;
+		Mode = 1;
 		Mode_Selection.SetActive (false);
 		Levels.SetActive (true);
 	}
 	public void Mode2 ()
 	{
-		y = 2;
+		Mode = 2;
 		Mode_Selection.SetActive (false);
 		Levels2.SetActive (true);
 	}

@@ -8,12 +8,11 @@ public class LevelHandler : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		int cmvar = PlayerPrefs.GetInt ("lvlcount");
-		int cmpvar = PlayerPrefs.GetInt ("compare");
-		if (cmpvar < cmvar)
-			PlayerPrefs.SetInt ("compare", cmvar);
+		int current = PlayerPrefs.GetInt ("lvlcount");
+		int best = PlayerPrefs.GetInt ("compare");
+		if (best < current)
+			PlayerPrefs.SetInt ("compare", current);
 		
-		int compare = PlayerPrefs.GetInt ("compare");
 		lvlCount = PlayerPrefs.GetInt ("count");
 		for (int i = 0; i <= lvlCount; i++)
 		{

@@ -16,8 +16,8 @@ public class Game_Paly1 : MonoBehaviour {
 		level = PlayerPrefs.GetInt ("Levels");
 		if (level == 0) {
 			
-			Bus.transform.position = new Vector3 (0, 0, 0);
-            Pick.transform.position = new Vector3(0,0, 0);
+			Bus.transform.position = Vector3.zero;
+            Pick.transform.position = Vector3.zero;
         }
 
 

@@ -85,7 +85,7 @@ public class LevelComplete : MonoBehaviour
 		complete = GameObject.FindGameObjectWithTag ("complete");
 		print ("hahaha" + level);
  Time.timeScale = 0;
- complete.transform.localScale=new Vector3(1,1,1);
+ complete.transform.localScale=Vector3.one;
 
 	 	          
         car.GetComponent<RCCCarControllerV2>().steeringWheelControl = false;

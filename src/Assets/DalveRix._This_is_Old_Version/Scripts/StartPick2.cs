@@ -24,10 +24,10 @@ public class StartPick2 : MonoBehaviour
 	{
 		passangers=GameObject.FindGameObjectsWithTag("pickpassangers2");
 		Bus=GameObject.FindGameObjectWithTag("Player");
-		foreach (GameObject objects in passangers)
+		foreach (GameObject passanger in passangers)
 		{
-			objects.SetActive(false);
-			objects.GetComponent<Animator>().enabled=false;
+			passanger.SetActive(false);
+			passanger.GetComponent<Animator>().enabled=false;
 			Bus.gameObject.GetComponent<Rigidbody>().isKinematic=false;
 		}
 		dummycam=GameObject.FindGameObjectWithTag("dummycam");

@@ -34,10 +34,10 @@ namespace SWS
 				maincam.GetComponent<Camera>().enabled=false;
 				door=GameObject.FindGameObjectWithTag("door3");
 				door.GetComponent<Animator>().enabled=true;
-				foreach (GameObject objects in passangers)
+				foreach (GameObject passanger in passangers)
 				{
-					objects.GetComponent<splineMove>().enabled=true;
-					objects.GetComponent<Animator>().enabled=true;
+					passanger.GetComponent<splineMove>().enabled=true;
+					passanger.GetComponent<Animator>().enabled=true;
 				}
 
 				this.gameObject.SetActive(false);

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static MenuTests;
 
-// jobs 9 to 24 of ../shared/jobs.md, in the drive (scene 2)
+// the drive (scene 2), through the start's scenes and commands
 public class DriveTests
 {
 	static T Part<T> (string name) where T : class => O (name).GetComponent<T> ();

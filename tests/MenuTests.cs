@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// jobs 1 to 8 of ../shared/jobs.md, through the start's scenes and commands
+// the loading screen and the menus, through the start's scenes and commands
 public class MenuTests
 {
 	public static GameObject O (string name) => GameObject.all.Find (o => o.name == name);

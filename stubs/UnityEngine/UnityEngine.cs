@@ -137,7 +137,7 @@ namespace UnityEngine
 	{
 		public Vector3 position;
 		public Quaternion rotation;
-		public Vector3 localScale = new Vector3 (1, 1, 1);
+		public Vector3 localScale = Vector3.one;
 
 		public void Rotate (float xAngle, float yAngle, float zAngle)
 		{
